@@ -17,7 +17,7 @@ namespace FractalExplorer
         /// </summary>
         private Complex omega1 = Complex.setRoTheta(2, 2 * Math.PI / 5);
         private Complex omega2 = Complex.setRoTheta(1, 2 * 2 * Math.PI / 5);
-        private Complex omega3 = Complex.setRoTheta(2, 2 * Math.PI / 5);
+        private Complex omega3 = Complex.setRoTheta(2, 3 * 2 * Math.PI / 5);
         private Complex omega4 = Complex.setRoTheta(1, 2 * Math.PI / 5);
         #endregion
         #region Private helper method =====================================
