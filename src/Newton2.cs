@@ -6,14 +6,14 @@ namespace FractalExplorer
     public class Newton2 : FractalForm
     {
         private Complex i = Complex.setReIm(0,1);
-        private Complex zStar1 = (Complex) 1.0;
-        private Complex zStar2 = (Complex) (-1.0);
+        private Complex zStar1 = 1.0;
+        private Complex zStar2 = -1.0;
 
         #region Metode diferite ale clasei
         private Complex f(Complex z)
         {
             // Newton step for z^2 - 1: z - (z^2-1)/(2z) simplifies to (z + 1/z)/2.
-            return (Complex)0.5*(z + (Complex)1.0/z);
+            return 0.5*(z + 1.0/z);
         }
         #endregion
 

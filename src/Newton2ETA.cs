@@ -5,13 +5,13 @@ namespace FractalExplorer
     public class Newton2ETA : FractalForm
     {
         private Complex i = Complex.setReIm(0,1);
-        private Complex zStar1 = (Complex) 1.0;
-        private Complex zStar2 = (Complex) (-1.0);
+        private Complex zStar1 = 1.0;
+        private Complex zStar2 = -1.0;
 
         #region Metode diferite ale clasei
         private Complex f(Complex z)
         {
-            return (Complex)0.5*(z + (Complex)1.0/z);
+            return 0.5*(z + 1.0/z);
         }
         #endregion
 

@@ -23,7 +23,7 @@ namespace FractalExplorer
 		  Complex z3 = z2*z;
            
 		  // Newton step for z^3 - 1: z - (z^3-1)/(3z^2) simplifies to (2z^3 + 1)/(3z^2).
-		  return (((Complex) 2.0)*z3 + ((Complex) 1.0))/(((Complex) 3.0)*z2);
+		  return (2.0*z3 + 1.0)/(3.0*z2);
         }
         #endregion
 

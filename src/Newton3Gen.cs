@@ -16,13 +16,13 @@ namespace FractalExplorer
         {
            // Because u1+u2+u3 equals Fcc·p'/p for p = z^3 - 1, the step below is z - p/(2.1·p'), a
            // Newton step scaled by 1/2.1. Fcc = 1 would give the plain Newton step.
-           Complex Fcc = (Complex) 2.1;
+           Complex Fcc = 2.1;
            
 		   Complex u1 = Fcc/(z - eps0);
 		   Complex u2 = Fcc/(z - eps1);
 		   Complex u3 = Fcc/(z - eps2);
 		   
-		   return z - ((Complex) 1.0)/(u1 + u2 + u3);
+		   return z - 1.0/(u1 + u2 + u3);
         }
         #endregion
 

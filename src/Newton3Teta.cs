@@ -17,7 +17,7 @@ namespace FractalExplorer
            Complex z2 = z*z;
 		   Complex z3 = z2*z;
            
-		   return (((Complex) 2.0)*z3 + ((Complex) 1.0))/(((Complex) 3.0)*z2);
+		   return (2.0*z3 + 1.0)/(3.0*z2);
         }
         #endregion
 

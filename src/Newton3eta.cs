@@ -18,7 +18,7 @@ namespace FractalExplorer
 		   Complex z3 = z2*z;
            
 		   // Same Newton step for z^3 - 1 as in Newton3.
-		   return (((Complex) 2.0)*z3 + ((Complex) 1.0))/(((Complex) 3.0)*z2);
+		   return (2.0*z3 + 1.0)/(3.0*z2);
         }
         #endregion
 
